@@ -1,0 +1,4 @@
+// GameBase.dll 的入口
+public interface IGamePlugin {
+  void Start();
+}
