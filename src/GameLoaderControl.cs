@@ -103,6 +103,7 @@ public class GameLoaderControl {
     }
     if (loader.HasError && !string.IsNullOrEmpty(url2)) {
       Log.LogGameState("_GetPlatformInfo, url2:" + url2);
+      loader.Dispose();
       loader = new WWWLoader(FillUrlParams(url2));
       while (!loader.IsDone) {
         yield return null;
@@ -111,12 +112,18 @@ public class GameLoaderControl {
 
     if (loader.HasError) {
       SetLoadingStatus(LocalLang.stat_get_platform_info_failed + " " + loader.Error);
+      loader.Dispose();
       AppLoader.ShowLoadError(StartGame);
       yield break;
     }
     var list = new List<PlatformInfo>();
     var arr = MiniJSON.JsonDecode(loader.Text) as ArrayList;
     loader.Dispose();
+    if (arr == null) {
+      SetLoadingStatus(LocalLang.stat_get_platform_info_failed);
+      AppLoader.ShowLoadError(StartGame);
+      yield break;
+    }
     foreach (Hashtable ht in arr) {
       var info = new PlatformInfo();
       ReflectionUtils.FromHashtable(ht, info);
@@ -320,6 +327,7 @@ public class GameLoaderControl {
       }
       if (www.HasError) {
         SetLoadingStatus("load www failed:" + dll_name);
+        www.Dispose();
         AppLoader.ShowLoadError(StartGame);
         yield break;
       }

@@ -61,6 +61,9 @@ public class LauncherTests {
     var failed = Run("", setup: () => { App.sdk.url = Url("none.json"); App.sdk.url2 = Url("none2.json"); });
     Assert.Contains("获取平台信息失败", failed);
     Assert.EndsWith("[重试]\n", failed);
+
+    var bad = Run("", setup: () => File.WriteAllText(Path.Combine(dir, "platforms.json"), "<html>"));
+    Assert.EndsWith("[重试]\n", bad);
   }
 
   [Fact]
