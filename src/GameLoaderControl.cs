@@ -317,8 +317,8 @@ public class GameLoaderControl {
     }
     else {
       // download remote dll
-      const string has_dll_type = "share_data/plugins";
-      var rel_pathname = has_dll_type + "/" + dll_name;
+      const string dll_dir = "share_data/plugins";
+      var rel_pathname = dll_dir + "/" + dll_name;
       string url = WWWLoader.GetVersionedUrl(remote_path, rel_pathname, remote_version_num);
       var www = new WWWLoader(url);
       Log.LogGameState("load remote dll:{0}", url);
